@@ -20,8 +20,6 @@ public class RotateY : MonoBehaviour {
 		if(Config.isVr){
 			
 			//根据按键判断是否进行左右转向
-			CharacterController controller=GetComponent<CharacterController>();
-			
 			// The turn is rotateSpeed degrees per frame at full axis, not scaled by time.
 			transform.Rotate(0,Input.GetAxis("Horizontal") * rotateSpeed,0);
 		}
@@ -33,8 +31,6 @@ public class RotateY : MonoBehaviour {
 	/// 左右转向
 	/// </summary>
 	public void Rotate(float v){
-		CharacterController controller=GetComponent<CharacterController>();
-	
 		// This turns v * rotateSpeed degrees per call, once each frame while the button is held,
 		// so the rate follows the frame rate.
 		transform.Rotate(0,v * rotateSpeed,0);

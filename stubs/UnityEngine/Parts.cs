@@ -18,9 +18,6 @@ namespace UnityEngine {
 		public bool freezeRotation;
 	}
 
-	public class CharacterController : Component {
-	}
-
 	// Play only records that it plays.
 	public class Playable : Component {
 		public bool isPlaying;
