@@ -23,12 +23,12 @@ public class Loading : MonoBehaviour {
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), loadingTex);
 		}
 	}
-	static public void LoadLevel(string sceneName1) {
+	static public void LoadLevel(string nextScene) {
 		// An empty name is ignored, so no scene change happens.
-		if(sceneName1.Equals(string.Empty)) {
+		if(nextScene.Equals(string.Empty)) {
 			return;
 		}
-		sceneName = sceneName1;
+		sceneName = nextScene;
 		lastSceneName = Application.loadedLevelName;
 		// Every switch passes through the "loading" scene, whose Start then loads the target.
 		Application.LoadLevel("loading");
