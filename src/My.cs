@@ -8,18 +8,18 @@ public class My : MonoBehaviour {
 	void Start () {
 		// Exactly one of the two groups is shown, chosen by the mode picked earlier.
 		if(Config.isVr) {
-			for(int i1=0; i1 < vrObjs.Length; i1++) {
-				vrObjs[i1].SetActive(true);
+			for(int i=0; i < vrObjs.Length; i++) {
+				vrObjs[i].SetActive(true);
 			}
-			for(int i1=0; i1 < notVrObjs.Length; i1++) {
-				notVrObjs[i1].SetActive(false);
+			for(int i=0; i < notVrObjs.Length; i++) {
+				notVrObjs[i].SetActive(false);
 			}
 		} else {
-			for(int i1=0; i1 < vrObjs.Length; i1++) {
-				vrObjs[i1].SetActive(false);
+			for(int i=0; i < vrObjs.Length; i++) {
+				vrObjs[i].SetActive(false);
 			}
-			for(int i1=0; i1 < notVrObjs.Length; i1++) {
-				notVrObjs[i1].SetActive(true);
+			for(int i=0; i < notVrObjs.Length; i++) {
+				notVrObjs[i].SetActive(true);
 			}
 		}
 	}
